@@ -1,0 +1,1115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace NearShort
+{
+    internal class Program
+    {
+        private static int[,] GetBoard(string[] s)
+        {
+            var board = new int[27, 27];
+            for (int i = 0; i < 27; i++)
+            {
+                // Board rows come from input lines 4 through 30; each must hold at least 27
+                // whitespace-separated integers or int.Parse or the index throws.
+                var temp = s[i + 4].Split();
+                for (int j = 0; j < 27; j++)
+                    board[i, j] = int.Parse(temp[j]);
+            }
+            return board;
+        }
+        private static double CalcDensity(int[,] board, int i, int j)
+        {
+            // The centre is clamped to 3..23 so that the 5x5 window i-2..i+2 stays inside 1..25
+            // and never touches index 0 or 26; a cell at row 1 is summed as if centred at row 3.
+            if (i < 3)
+                i = 3;
+            else if (i > 23)
+                i = 23;
+            if (j < 3)
+                j = 3;
+            else if (j > 23)
+                j = 23;
+            var s = 0;
+            for (int x = i - 2; x <= i + 2; x++)
+            {
+                for (int y = j - 2; y <= j + 2; y++)
+                {
+                    // Only positive cells contribute, so walls (-1) and the -2 cells never lower
+                    // the sum.
+                    if (board[x, y] > 0)
+                        s += board[x, y];
+                }
+            }
+            return s;
+        }
+        private static int[] findTarget(int[,] board, int myi, int myj, int cycleLeft)
+        {
+            var N = board.GetLength(0);
+            int b = 0;
+            int m = 0;
+            int u = 0;
+            int v = 0;
+            double f = 0;
+            var hasAny = false;
+            for (int i = 0; i < N; i++)
+            {
+                for (int j = 0; j < N; j++)
+                {
+                    if (board[i, j] > 0)
+                    {
+                        hasAny = true;
+                        int dist = countDist(board, myi, myj, new int[]{ i, j });
+                        // Density is divided by distance before the -1 check, so unreachable cells
+                        // yield a negative density, but they are then rejected by dist != -1.
+                        var density = CalcDensity(board, i, j) / dist;
+                        // dist == 0 is never excluded here, and dividing by it gives infinity for
+                        // density, so the current cell can win the comparison outright when it is
+                        // positive.
+                        if (dist != -1 && cycleLeft >= dist && (b == 0 || ((double)board[i, j] / (double)dist) + density > ((double)m / (double)b) + f))
+                        {
+                            b = dist;
+                            m = board[i, j];
+                            f = density;
+                            u = i;
+                            v = j;
+                        }
+                    }
+                }
+            }
+            // b stays 0 when no positive cell is reachable within the budget, so the caller
+            // receives a single-element array with -1 as the sentinel.
+            if (!hasAny || b == 0)
+                return new int[] { -1 };
+
+            return new[] { u, v };
+        }
+        private static string findPath(int[,] board, int myi, int myj, int[] target)
+        {
+            var result = calcPath(board, myi, myj, target);
+            var pos = new { i = myi, j = myj };
+            var s = "";
+            foreach (var str in result)
+            {
+                // Each path entry is "row,col"; a row change is up or down, otherwise a larger
+                // column is right, and anything else, including no change, is reported as left.
+                var ni = int.Parse(str.Split(',')[0]);
+                var nj = int.Parse(str.Split(',')[1]);
+                if (ni > pos.i)
+                    s += "down ";
+                else if (ni < pos.i)
+                    s += "up ";
+                else if (nj > pos.j)
+                    s += "right ";
+                else
+                    s += "left ";
+                pos = new { i = ni, j = nj };
+            }
+            // The returned string has a trailing space, so Split(' ') always ends with an empty
+            // element.
+            return s;
+        }
+        private static string[] calcPath(int[,] board, int myi, int myj, int[] target)
+        {
+            IDictionary<string, LinkedList<string>> neighbours = new Dictionary<string, LinkedList<string>>();
+            IDictionary<string, bool> visitedNodes = new Dictionary<string, bool>();
+            IDictionary<string, string> par = new Dictionary<string, string>();
+            int[] xcoords = new int[] { -1, 1, 0, 0 };
+            int[] ycoords = new int[] { 0, 0, 1, -1 };
+
+            for (int i = 0; i < 27; ++i)
+            {
+                for (int j = 0; j < 27; j++)
+                {
+                    if (board[i, j] == -1)
+                        continue;
+                    // A -2 cell expands into a chain of nodes "i j 0" through "i j 4", each
+                    // linking only to the next; entering the cell costs four extra BFS layers
+                    // before "i j 4" leads outward.
+                    if (board[i, j] == -2)
+                    {
+                        for (int d = 0; d < 4; d++)
+                        {
+                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + " " + (d + 1) }.ToList()));
+                            visitedNodes.Add(i + " " + j + " " + d, false);
+                        }
+                    }
+                    var temp = new LinkedList<string>();
+                    // Keys of -2 cells carry the " 4" suffix, so a target given as plain "i j" on
+                    // such a cell is never matched by the string comparison below.
+                    var str = i + " " + j;
+                    if (board[i, j] == -2)
+                        str += " " + 4;
+                    for (int cd = 0; cd < 4; cd++)
+                    {
+                        // Neighbours must lie strictly inside 1..25, so row and column 0 and 26
+                        // are treated as a border that is never entered.
+                        if (i + xcoords[cd] > 0 && i + xcoords[cd] < 26 && j + ycoords[cd] > 0 && j + ycoords[cd] < 26)
+                        {
+                            if (board[i + xcoords[cd], j + ycoords[cd]] != -1)
+                            {
+                                // Entry into a -2 cell always goes to its sub-node 0, which is the
+                                // start of the chain.
+                                if (board[i + xcoords[cd], j + ycoords[cd]] == -2)
+                                    temp.AddFirst((i + xcoords[cd]) + " " + (j + ycoords[cd]) + " " + 0);
+                                else
+                                    temp.AddFirst((i + xcoords[cd]) + " " + (j + ycoords[cd]));
+                            }
+                        }
+                    }
+                    neighbours.Add(str, temp);
+                    visitedNodes.Add(str, false);
+                }
+            }
+
+            // A List is used as a FIFO; RemoveAt(0) shifts every element, so each dequeue costs
+            // O(queue length).
+            var queue = new List<string>();
+            var result = 0;
+            // current counts the nodes left in the present BFS layer and next counts those queued
+            // for the following layer; result is incremented once per completed layer, giving the
+            // distance when the target is dequeued.
+            var current = 1;
+            var next = 0;
+            // The start node is never marked visited, so a neighbour can queue it again, and
+            // par.Add would then throw on a duplicate key if that happened twice.
+            queue.Add(myi + " " + myj);
+
+            while (queue.Count > 0)
+            {
+                var item = queue.First();
+                queue.RemoveAt(0);
+
+                // The target is matched only as plain "i j"; reaching it ends the search with
+                // result equal to its layer depth.
+                if (item == target[0] + " " + target[1])
+                    break;
+
+                for (int i = 0; i < neighbours[item].Count(); i++)
+                {
+                    if (visitedNodes[neighbours[item].ElementAt(i)])
+                        continue;
+
+                    queue.Add(neighbours[item].ElementAt(i));
+                    visitedNodes[neighbours[item].ElementAt(i)] = true;
+                    par.Add(neighbours[item].ElementAt(i), item);
+                    next++;
+                }
+                current--;
+                if (current == 0)
+                {
+                    current = next;
+                    next = 0;
+                    result++;
+                }
+            }
+
+            // The path array holds exactly result entries, one per step; when start equals target
+            // result is 0 and res[0] throws.
+            var res = new string[result];
+            int I = 0, J = 0;
+            I = target[0];
+            J = target[1];
+            var key = I + " " + J;
+            int n = 0;
+            while (true)
+            {
+                res[n] = I + "," + J;
+                n++;
+
+                // Walking parents back from the target stops at the step whose parent is the
+                // start, so the start itself is never included in the path.
+                if (String.IsNullOrEmpty(par[key]) || par[key] == myi + " " + myj)
+                    break;
+
+                var newI = int.Parse(par[key].Split()[0]);
+                J = int.Parse(par[key].Split()[1]);
+                I = newI;
+                key = par[key];
+            }
+            Array.Reverse(res);
+            return res;
+        }
+        /// <summary>
+        /// Builds the same node graph as calcPath and returns the BFS layer count to the target, or
+        /// -1 if the queue empties first.
+        /// </summary>
+        private static int countDist(int[,] board, int myi, int myj, int[] target)
+        {
+            IDictionary<string, LinkedList<string>> neighbours = new Dictionary<string, LinkedList<string>>();
+            IDictionary<string, bool> visitedNodes = new Dictionary<string, bool>();
+            int[] xcoords = new int[] { -1, 1, 0, 0 };
+            int[] ycoords = new int[] { 0, 0, 1, -1 };
+
+            for (int i = 0; i < 27; ++i)
+            {
+                for (int j = 0; j < 27; j++)
+                {
+                    if (board[i, j] == -1)
+                        continue;
+                    if (board[i, j] == -2)
+                    {
+                        for (int d = 0; d < 4; d++)
+                        {
+                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + " " + (d + 1) }.ToList()));
+                            visitedNodes.Add(i + " " + j + " " + d, false);
+                        }
+                    }
+                    var temp = new LinkedList<string>();
+                    var str = i + " " + j;
+                    if (board[i, j] == -2)
+                        str += " " + 4;
+                    for (int cd = 0; cd < 4; cd++)
+                    {
+                        if (i + xcoords[cd] > 0 && i + xcoords[cd] < 26 && j + ycoords[cd] > 0 && j + ycoords[cd] < 26)
+                        {
+                            if (board[i + xcoords[cd], j + ycoords[cd]] != -1)
+                            {
+                                if (board[i + xcoords[cd], j + ycoords[cd]] == -2)
+                                    temp.AddFirst((i + xcoords[cd]) + " " + (j + ycoords[cd]) + " " + 0);
+                                else
+                                    temp.AddFirst((i + xcoords[cd]) + " " + (j + ycoords[cd]));
+                            }
+                        }
+                    }
+                    neighbours.Add(str, temp);
+                    visitedNodes.Add(str, false);
+                }
+            }
+
+            var queue = new List<string>();
+            var reach = false;
+            var result = 0;
+            var current = 1;
+            var next = 0;
+            queue.Add(myi + " " + myj);
+
+            while (queue.Count > 0)
+            {
+                var item = queue.First();
+                queue.RemoveAt(0);
+
+                if (item == target[0] + " " + target[1])
+                {
+                    reach = true;
+                    break;
+                }
+                for (int i = 0; i < neighbours[item].Count(); i++)
+                {
+                    if (visitedNodes[neighbours[item].ElementAt(i)])
+                        continue;
+
+                    queue.Add(neighbours[item].ElementAt(i));
+                    visitedNodes[neighbours[item].ElementAt(i)] = true;
+                    next++;
+                }
+                current--;
+                if (current == 0)
+                {
+                    current = next;
+                    next = 0;
+                    result++;
+                }
+            }
+            if (reach)
+                return result;
+            return -1;
+        }
+
+        /// <summary>
+        /// Counts how many single moves it takes to walk from (myi, myj) to target by recomputing
+        /// the path each step; the loop never ends if the target is unreachable, because an empty
+        /// path yields no move.
+        /// </summary>
+        private static int ff1(int myi, int myj, int[] target, int[,] board)
+        {
+            int tmptime = 0;
+            int backed = 0;
+            int tmpxxx = myi;
+            int tmpyyy = myj;
+            while (backed == 0)
+            {
+
+
+                if (tmpxxx == target[0] && tmpyyy == target[1])
+                {
+
+                    break;
+                }
+                string path_s = findPath(board, tmpxxx, tmpyyy, target);
+
+                string[] path_arr = path_s.Split(' ');
+                if (path_arr[0] == "right")
+                {
+
+                    tmptime = tmptime + 1;
+                    tmpyyy = tmpyyy + 1;
+
+                }
+                else if (path_arr[0] == "left")
+                {
+
+                    tmptime = tmptime + 1;
+                    tmpyyy = tmpyyy - 1;
+
+                }
+                else if (path_arr[0] == "up")
+                {
+
+                    tmptime = tmptime + 1;
+                    tmpxxx = tmpxxx - 1;
+
+                }
+                else if (path_arr[0] == "down")
+                {
+
+                    tmptime = tmptime + 1;
+                    tmpxxx = tmpxxx + 1;
+
+                }
+
+
+            }
+            return tmptime;
+
+        }
+        /// <summary>
+        /// Returns "t" when the second start needs strictly more steps than the first to reach
+        /// target, and "f" otherwise, including ties.
+        /// </summary>
+        private static string fm1(int myi, int myj, int i2, int j2, int[] target, int[,] board)
+        {
+            int tmptime1 = 0;
+            int tmptime2 = 0;
+            int backed = 0;
+            int tmpxxx1 = myi;
+            int tmpyyy1 = myj;
+            int tmpxxx2 = i2;
+            int tmpyyy2 = j2;
+            while (backed == 0)
+            {
+                if (tmpxxx1 == target[0] && tmpyyy1 == target[1])
+                {
+
+                    break;
+                }
+                string path_s = findPath(board, tmpxxx1, tmpyyy1, target);
+
+                string[] path_arr = path_s.Split(' ');
+                if (path_arr[0] == "right")
+                {
+
+                    tmptime1 = tmptime1 + 1;
+                    tmpyyy1 = tmpyyy1 + 1;
+
+                }
+                else if (path_arr[0] == "left")
+                {
+
+                    tmptime1 = tmptime1 + 1;
+                    tmpyyy1 = tmpyyy1 - 1;
+
+                }
+                else if (path_arr[0] == "up")
+                {
+
+                    tmptime1 = tmptime1 + 1;
+                    tmpxxx1 = tmpxxx1 - 1;
+
+                }
+                else if (path_arr[0] == "down")
+                {
+
+                    tmptime1 = tmptime1 + 1;
+                    tmpxxx1 = tmpxxx1 + 1;
+
+                }
+
+
+            }
+            while (backed == 0)
+            {
+
+
+                if (tmpxxx2 == target[0] && tmpyyy2 == target[1])
+                {
+
+                    break;
+                }
+                string path_s = findPath(board, tmpxxx2, tmpyyy2, target);
+
+                string[] path_arr = path_s.Split(' ');
+                if (path_arr[0] == "right")
+                {
+
+                    tmptime2 = tmptime2 + 1;
+                    tmpyyy2 = tmpyyy2 + 1;
+
+                }
+                else if (path_arr[0] == "left")
+                {
+
+                    tmptime2 = tmptime2 + 1;
+                    tmpyyy2 = tmpyyy2 - 1;
+
+                }
+                else if (path_arr[0] == "up")
+                {
+
+                    tmptime2 = tmptime2 + 1;
+                    tmpxxx2 = tmpxxx2 - 1;
+
+                }
+                else if (path_arr[0] == "down")
+                {
+
+                    tmptime2 = tmptime2 + 1;
+                    tmpxxx2 = tmpxxx2 + 1;
+
+                }
+
+
+            }
+            if (tmptime2 > tmptime1)
+            {
+                return "t";
+            }
+            else
+            {
+                return "f";
+            }
+
+        }
+
+        /// <summary>
+        /// Returns "t" if some interior cell (1..25) holds the value em and is not listed in the
+        /// paired exclusion lists ost1/ost2.
+        /// </summary>
+        private static string gasht1(int[,] board, int em, List<int> ost1, List<int> ost2)
+        {
+            int pp = 0;
+            for (int ii = 1; ii < 26; ii++)
+            {
+                for (int jj = 1; jj < 26; jj++)
+                {
+                    int temp22 = 0;
+                    for (int kk = 0; kk < ost1.Count; kk++)
+                    {
+                        if (ii == ost1[kk] && jj == ost2[kk])
+                        {
+                            temp22 = 1;
+                        }
+                    }
+                    if (board[ii, jj] == em && temp22 == 0)
+                    {
+                        pp = 1;
+                        // This break leaves only the inner loop; the outer loop keeps scanning,
+                        // which does not change the result once pp is 1.
+                        break;
+                    }
+                }
+            }
+            if (pp == 0)
+            {
+                return "f";
+            }
+            else
+            {
+                return "t";
+            }
+        }
+        /// <summary>
+        /// Finds a cell of value 1 not in the exclusion lists; with several candidates it picks the
+        /// one whose walk to (x, y) counted by ff1 is shortest, and the first found wins ties;
+        /// "str" means none.
+        /// </summary>
+        private static string poshtib22(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        {
+            List<int> tmps1 = new List<int>();
+            List<int> tmps2 = new List<int>();
+            int[] temp4 = new int[2];
+            int[] target13 = new[] { x, y };
+            int tmptime = 0;
+            if (gasht1(board, 1, ost1, ost2) == "f")
+            {
+                tmptime = 1;
+            }
+            if (tmptime == 0)
+            {
+                for (int ii = 1; ii <= 25; ii++)
+                {
+
+                    for (int jj = 1; jj <= 25; jj++)
+                    {
+                        if (board[ii, jj] == 1)
+                        {
+                            int temp22 = 0;
+                            for (int kk = 0; kk < ost1.Count; kk++)
+                            {
+                                if (ii == ost1[kk] && jj == ost2[kk])
+                                {
+                                    temp22 = 1;
+                                }
+                            }
+                            if (temp22 == 0)
+                            {
+                                temp4[0] = ii;
+                                temp4[1] = jj;
+                                tmps1.Add(temp4[0]);
+                                tmps2.Add(temp4[1]);
+                            }
+
+                        }
+                    }
+                }
+
+                // With exactly one candidate it is returned without any distance check, so the
+                // 10-step limit below applies only when there are two or more.
+                if (tmps1.Count() == 1)
+                {
+                    return tmps1[0].ToString() + " " + tmps2[0].ToString();
+                }
+                else
+                {
+                    if (tmps1.Count >= 2)
+                    {
+                        List<int> timeslist = new List<int>();
+                        for (int jj = 0; jj < tmps1.Count(); jj++)
+                        {
+                            timeslist.Add(ff1(tmps1[jj], tmps2[jj], target13, board));
+                        }
+                        int minib = 0;
+                        int minibnum = 0;
+                        for (int jj = 0; jj < timeslist.Count(); jj++)
+                        {
+                            if (jj == 0)
+                            {
+                                minib = jj;
+                                minibnum = timeslist[jj];
+                            }
+                            else
+                            {
+                                if (timeslist[jj] < minibnum)
+                                {
+                                    minibnum = timeslist[jj];
+                                    minib = jj;
+                                }
+                            }
+
+                        }
+                        return tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                    }
+                }
+
+            }
+            return "str";
+        }
+        /// <summary>
+        /// Same selection as poshtib22 but for cells of value 2.
+        /// </summary>
+        private static string poshtib1(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        {
+            List<int> tmps1 = new List<int>();
+            List<int> tmps2 = new List<int>();
+            int[] temp4 = new int[2];
+            int[] target13 = new[] { x, y };
+            int tmptime = 0;
+            if (gasht1(board, 2, ost1, ost2) == "f")
+            {
+                tmptime = 1;
+            }
+            if (tmptime == 0)
+            {
+                for (int ii = 1; ii <= 25; ii++)
+                {
+
+                    for (int jj = 1; jj <= 25; jj++)
+                    {
+                        if (board[ii, jj] == 2)
+                        {
+                            int temp22 = 0;
+                            for (int kk = 0; kk < ost1.Count; kk++)
+                            {
+                                if (ii == ost1[kk] && jj == ost2[kk])
+                                {
+                                    temp22 = 1;
+                                }
+                            }
+                            if (temp22 == 0)
+                            {
+                                temp4[0] = ii;
+                                temp4[1] = jj;
+                                tmps1.Add(temp4[0]);
+                                tmps2.Add(temp4[1]);
+                            }
+
+                        }
+                    }
+                }
+
+                if (tmps1.Count() == 1)
+                {
+                    return tmps1[0].ToString() + " " + tmps2[0].ToString();
+                }
+                else
+                {
+                    if (tmps1.Count >= 2)
+                    {
+                        List<int> timeslist = new List<int>();
+                        for (int jj = 0; jj < tmps1.Count(); jj++)
+                        {
+                            timeslist.Add(ff1(tmps1[jj], tmps2[jj], target13, board));
+                        }
+                        int minib = 0;
+                        int minibnum = 0;
+                        for (int jj = 0; jj < timeslist.Count(); jj++)
+                        {
+                            if (jj == 0)
+                            {
+                                minib = jj;
+                                minibnum = timeslist[jj];
+                            }
+                            else
+                            {
+                                if (timeslist[jj] < minibnum)
+                                {
+                                    minibnum = timeslist[jj];
+                                    minib = jj;
+                                }
+                            }
+
+                        }
+                        return tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                    }
+                }
+
+            }
+            return "str";
+        }
+
+
+
+        /// <summary>
+        /// Same selection for cells of value 5, but the nearest one is refused and "str" returned
+        /// when the walk from (x, y) to it exceeds 10 steps.
+        /// </summary>
+        private static string wherear1(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        {
+            List<int> tmps1 = new List<int>();
+            List<int> tmps2 = new List<int>();
+            int[] temp2 = new int[2];
+            int[] tar23 = new[] { x, y };
+            int tmptime = 0;
+            if (gasht1(board, 5, ost1, ost2) == "f")
+            {
+                tmptime = 1;
+            }
+            if (tmptime == 0)
+            {
+                for (int ii = 1; ii <= 25; ii++)
+                {
+
+                    for (int jj = 1; jj <= 25; jj++)
+                    {
+                        if (board[ii, jj] == 5)
+                        {
+                            int temp22 = 0;
+                            for (int kk = 0; kk < ost1.Count; kk++)
+                            {
+                                if (ii == ost1[kk] && jj == ost2[kk])
+                                {
+                                    temp22 = 1;
+                                }
+                            }
+                            if (temp22 == 0)
+                            {
+                                temp2[0] = ii;
+                                temp2[1] = jj;
+                                tmps1.Add(temp2[0]);
+                                tmps2.Add(temp2[1]);
+                            }
+
+                        }
+                    }
+                }
+
+                if (tmps1.Count() == 1)
+                {
+                    return tmps1[0].ToString() + " " + tmps2[0].ToString();
+                }
+                else
+                {
+                    if (tmps1.Count >= 2)
+                    {
+                        List<int> timeslist = new List<int>();
+                        for (int jj = 0; jj < tmps1.Count(); jj++)
+                        {
+                            timeslist.Add(ff1(tmps1[jj], tmps2[jj], tar23, board));
+                        }
+                        int minib = 0;
+                        int minibnum = 0;
+                        for (int jj = 0; jj < timeslist.Count(); jj++)
+                        {
+                            if (jj == 0)
+                            {
+                                minib = jj;
+                                minibnum = timeslist[jj];
+                            }
+                            else
+                            {
+                                if (timeslist[jj] < minibnum)
+                                {
+                                    minibnum = timeslist[jj];
+                                    minib = jj;
+                                }
+                            }
+
+                        }
+                        temp2[0] = tmps1[minib];
+                        temp2[1] = tmps2[minib];
+                        if (ff1(x, y, temp2, board) > 10)
+                        {
+                            tmptime = 2;
+                        }
+                        if (tmptime != 2)
+                        {
+                            return tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                        }
+
+                    }
+                }
+
+            }
+            return "str";
+        }
+        static void Main(string[] args)
+        {
+            var input = File.ReadAllLines("input.txt");
+            int myi, myj, timeLeft, bonusI, bonusJ, cycleLeft;
+            string lastMove;
+            var parts = input[0].Split();
+            myi = int.Parse(parts[1]);
+            myj = int.Parse(parts[0]);
+            parts = input[1].Split();
+            bonusI = int.Parse(parts[1]);
+            // The first line gives column then row, so parts[1] is the row and parts[0] the
+            // column; the same order applies to the bonus line.
+            bonusJ = int.Parse(parts[0]);
+            timeLeft = int.Parse(parts[2]);
+            cycleLeft = int.Parse(input[2]);
+            lastMove = input[3];
+            var board = GetBoard(input);
+            // The bracketing makes "bonusJ > 25" an independent disjunct, so the first branch runs
+            // when the bonus row or column is below 1, the row is above 25, or the column is above
+            // 25.
+            if (!(bonusI >= 1 && bonusJ >= 1 && bonusI <= 25) || bonusJ > 25)
+            {
+                var me = 0;
+                var her = 0;
+                var not = 0;
+                // me is 2 on even cycleLeft and 1 on odd, and is the minimum neighbour value
+                // needed to take it directly after reaching the remembered target.
+                if (cycleLeft % 2 == 0)
+                {
+                    me = 2;
+                }
+                else
+                {
+                    me = 1;
+                }
+
+
+                // "done", an empty line, or cycleLeft of zero means no target is remembered, so a
+                // fresh choice is made below.
+                if (lastMove == "done" || cycleLeft == 0 || lastMove == "")
+                    not = 1;
+                else
+                {
+                    var ss = lastMove;
+                    var arrf = ss.Split(' ');
+                    int[] target2 = new int[2];
+                    // The remembered target is read as "row col", the order this program prints
+                    // it, unlike the column-first position lines.
+                    target2[0] = int.Parse(arrf[0]);
+                    target2[1] = int.Parse(arrf[1]);
+                    int[] target3 = new int[2];
+                    if (!(myi == target2[0] && myj == target2[1]))
+                    {
+                        // The four orthogonal neighbours, in the order up, down, left, right;
+                        // out-of-range ones are skipped and the first in-range one seeds the
+                        // maximum.
+                        int[] right22 = new[] { myi - 1, myi + 1, myi, myi };
+                        int[] left22 = new[] { myj, myj, myj - 1, myj + 1 };
+                        int maxx22 = -10;
+                        for (int i = 0; i < 4; i++)
+                        {
+                            if (right22[i] > 0 && right22[i] < 26 && (left22[i] > 0 && left22[i] < 26))
+                            {
+
+                                if (i == 0)
+                                {
+
+
+                                    maxx22 = board[right22[i], left22[i]];
+
+                                    target3[0] = right22[i];
+                                    target3[1] = left22[i];
+
+                                }
+                                else
+                                {
+
+                                    if (maxx22 == -10)
+                                    {
+
+                                        maxx22 = board[right22[i], left22[i]];
+                                        target3[0] = right22[i];
+                                        target3[1] = left22[i];
+
+                                    }
+                                    else
+                                    {
+
+                                        if (board[right22[i], left22[i]] > maxx22)
+                                        {
+                                            maxx22 = board[right22[i], left22[i]];
+                                            target3[0] = right22[i];
+                                            target3[1] = left22[i];
+
+
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                        // A neighbour worth at least 2 is taken directly while the remembered
+                        // target is kept and printed unchanged.
+                        if (board[target3[0], target3[1]] < 2)
+                        {
+                            her = 1;
+                        }
+                        else
+                        {
+                            List<int> ost13 = new List<int>();
+                            List<int> ost22 = new List<int>();
+                            ost13.Add(-10);
+                            ost22.Add(-10);
+
+                            var path33 = findPath(board, myi, myj, target3);
+                            var res2 = path33.Split(' ');
+                            Console.WriteLine(res2[0]);
+                            Console.WriteLine(ss);
+                        }
+
+                        // Otherwise the move continues toward the remembered target, which is
+                        // reprinted so it persists to the next turn.
+                        if (her == 1)
+                        {
+                            target3[0] = target2[0];
+                            target3[1] = target2[1];
+                            var path44 = findPath(board, myi, myj, target3);
+                            var res42 = path44.Split(' ');
+                            Console.WriteLine(res42[0]);
+                            Console.WriteLine(ss);
+
+                        }
+
+
+                    }
+                    else
+                    {
+
+                        int[] rightt3 = new[] { myi - 1, myi + 1, myi, myi };
+                        int[] leftt3 = new[] { myj, myj, myj - 1, myj + 1 };
+                        int maxxt3 = -10;
+                        for (int i = 0; i < 4; i++)
+                        {
+                            if (rightt3[i] > 0 && rightt3[i] < 26 && (leftt3[i] > 0 && leftt3[i] < 26))
+                            {
+                                if (i == 0)
+                                {
+                                    maxxt3 = board[rightt3[i], leftt3[i]];
+                                    target3[0] = rightt3[i];
+                                    target3[1] = leftt3[i];
+                                }
+                                else
+                                {
+                                    if (maxxt3 == -10)
+                                    {
+                                        maxxt3 = board[rightt3[i], leftt3[i]];
+                                        target3[0] = rightt3[i];
+                                        target3[1] = leftt3[i];
+                                    }
+                                    else
+                                    {
+                                        if (board[rightt3[i], leftt3[i]] > maxxt3)
+                                        {
+                                            maxxt3 = board[rightt3[i], leftt3[i]];
+                                            target3[0] = rightt3[i];
+                                            target3[1] = leftt3[i];
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                        // On arriving at the target, a neighbour of at least me ends the plan with
+                        // "done"; else a new target is chosen.
+                        if (board[target3[0], target3[1]] < me)
+                        {
+
+                            her = 1;
+                        }
+                        else
+                        {
+
+                            List<int> ost11 = new List<int>();
+                            List<int> ost2 = new List<int>();
+                            ost11.Add(-10);
+                            ost2.Add(-10);
+
+                            var path4 = findPath(board, myi, myj, target3);
+                            var res3 = path4.Split(' ');
+                            Console.WriteLine(res3[0]);
+                            Console.WriteLine("done");
+
+                        }
+
+                        if (her == 1)
+                        {
+                            List<int> ost11 = new List<int>();
+                            List<int> ost21 = new List<int>();
+                            ost11.Add(-10);
+                            ost21.Add(-10);
+                            // The search tries value 5 cells within reach first, then any 2, then
+                            // any 1; if all give "str", int.Parse of "str" throws.
+                            var temp1 = wherear1(myi, myj, board, ost11, ost21);
+                            if (temp1 == "str")
+                                temp1 = poshtib1(myi, myj, board, ost11, ost21);
+                            if (temp1 == "str")
+                                temp1 = poshtib22(myi, myj, board, ost11, ost21);
+
+                            var resss = temp1.Split(' ');
+                            target3[0] = int.Parse(resss[0]);
+                            target3[1] = int.Parse(resss[1]);
+
+                            var path4 = findPath(board, myi, myj, target3);
+                            var res3 = path4.Split(' ');
+                            Console.WriteLine(res3[0]);
+                            Console.WriteLine(target3[0].ToString() + " " + target3[1].ToString());
+                        }
+
+                    }
+
+
+                }
+
+                if (not == 1)
+                {
+
+                    int[] target3 = new int[2];
+                    int[] right2 = new[] { myi - 1, myi + 1, myi, myi };
+                    int[] left2 = new[] { myj, myj, myj - 1, myj + 1 };
+                    int maxx22 = -10;
+                    for (int i = 0; i < 4; i++)
+                    {
+                        if (right2[i] > 0 && right2[i] < 26 && (left2[i] > 0 && left2[i] < 26))
+                        {
+                            if (i == 0)
+                            {
+                                maxx22 = board[right2[i], left2[i]];
+                                target3[0] = right2[i];
+                                target3[1] = left2[i];
+                            }
+                            else
+                            {
+                                if (maxx22 == -10)
+                                {
+                                    maxx22 = board[right2[i], left2[i]];
+                                    target3[0] = right2[i];
+                                    target3[1] = left2[i];
+                                }
+                                else
+                                {
+                                    if (board[right2[i], left2[i]] > maxx22)
+                                    {
+                                        maxx22 = board[right2[i], left2[i]];
+                                        target3[0] = right2[i];
+                                        target3[1] = left2[i];
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // With no plan, any positive neighbour is taken at once and "done" is printed
+                    // so no target is remembered.
+                    if (board[target3[0], target3[1]] < 1)
+                    {
+                        her = 1;
+                    }
+                    else
+                    {
+                        List<int> ost1 = new List<int>();
+                        List<int> ost2 = new List<int>();
+                        ost1.Add(-10);
+                        ost2.Add(-10);
+                        var path3 = findPath(board, myi, myj, target3);
+                        var res1 = path3.Split(' ');
+                        Console.WriteLine(res1[0]);
+                        Console.WriteLine("done");
+                    }
+
+
+                    if (her == 1)
+                    {
+                        List<int> ost1 = new List<int>();
+                        List<int> ost2 = new List<int>();
+                        ost1.Add(-10);
+                        ost2.Add(-10);
+                        var temp1 = wherear1(myi, myj, board, ost1, ost2);
+
+                        if (temp1 == "str")
+                            temp1 = poshtib1(myi, myj, board, ost1, ost2);
+                        if (temp1 == "str")
+                            temp1 = poshtib22(myi, myj, board, ost1, ost2);
+
+
+                        var resss = temp1.Split(' ');
+                        target3[0] = int.Parse(resss[0]);
+                        target3[1] = int.Parse(resss[1]);
+
+
+
+                        var path3 = findPath(board, myi, myj, target3);
+                        var res1 = path3.Split(' ');
+                        Console.WriteLine(res1[0]);
+                        Console.WriteLine(target3[0].ToString() + " " + target3[1].ToString());
+
+                    }
+
+
+
+
+                }
+            }
+            else
+            {
+                // findTarget receives 100 - cycleLeft as its move budget; with cycleLeft = 40 a
+                // cell is eligible only if its BFS distance is at most 60.
+                var target = findTarget(board, myi, myj, 100 - cycleLeft);
+                if (target[0] == -1)
+                    Console.Write("left\n ");
+                else
+                {
+                    var ss = findPath(board, myi, myj, target);
+
+                    var res = ss.Split(' ')[0];
+                    // The second line repeats the remaining path moves after the first, separated
+                    // by spaces.
+                    Console.Write(res + "\n" + ss.Substring(res.Length + 1));
+                }
+            }
+        }
+    }
+}
