@@ -565,8 +565,8 @@ namespace NearShort
                     }
                 }
 
-                // With exactly one candidate it is returned without any distance check, so the
-                // 10-step limit below applies only when there are two or more.
+                // With exactly one candidate it is returned without any distance check; unlike
+                // wherear1, no 10-step limit applies here.
                 if (tmps1.Count() == 1)
                 {
                     return tmps1[0].ToString() + " " + tmps2[0].ToString();
@@ -737,7 +737,7 @@ namespace NearShort
 
                 if (tmps1.Count() == 1)
                 {
-                    return tmps1[0].ToString() + " " + tmps2[0].ToString();
+                    return ff1(x, y, new[] { tmps1[0], tmps2[0] }, board) <= 10 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
                 }
                 else
                 {

@@ -65,6 +65,7 @@ namespace NearShort.Tests
         public void FivesOverTenMovesAwayGiveWayToNearerTwo()
         {
             Assert.Equal("down\n14 12\n", Turn("12 12", "0 0 0", 5, "done", (2, 2, 5), (24, 24, 5), (14, 12, 2)));
+            Assert.Equal("down\n14 12\n", Turn("12 12", "0 0 0", 5, "done", (2, 2, 5), (14, 12, 2)));
         }
     }
 }
