@@ -125,23 +125,19 @@ namespace NearShort
                 {
                     if (board[i, j] == -1)
                         continue;
-                    // A -2 cell expands into a chain of nodes "i j 0" through "i j 4", each
-                    // linking only to the next; entering the cell costs four extra BFS layers
-                    // before "i j 4" leads outward.
+                    // A -2 cell expands into a chain of nodes "i j 0" through "i j 3", each
+                    // linking only to the next and the last to "i j"; entering the cell costs four
+                    // extra BFS layers before its own key "i j" leads outward.
                     if (board[i, j] == -2)
                     {
                         for (int d = 0; d < 4; d++)
                         {
-                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + " " + (d + 1) }.ToList()));
+                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + (d < 3 ? " " + (d + 1) : "") }.ToList()));
                             visitedNodes.Add(i + " " + j + " " + d, false);
                         }
                     }
                     var temp = new LinkedList<string>();
-                    // Keys of -2 cells carry the " 4" suffix, so a target given as plain "i j" on
-                    // such a cell is never matched by the string comparison below.
                     var str = i + " " + j;
-                    if (board[i, j] == -2)
-                        str += " " + 4;
                     for (int cd = 0; cd < 4; cd++)
                     {
                         // Neighbours must lie strictly inside 1..25, so row and column 0 and 26
@@ -253,14 +249,12 @@ namespace NearShort
                     {
                         for (int d = 0; d < 4; d++)
                         {
-                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + " " + (d + 1) }.ToList()));
+                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + (d < 3 ? " " + (d + 1) : "") }.ToList()));
                             visitedNodes.Add(i + " " + j + " " + d, false);
                         }
                     }
                     var temp = new LinkedList<string>();
                     var str = i + " " + j;
-                    if (board[i, j] == -2)
-                        str += " " + 4;
                     for (int cd = 0; cd < 4; cd++)
                     {
                         if (i + xcoords[cd] > 0 && i + xcoords[cd] < 26 && j + ycoords[cd] > 0 && j + ycoords[cd] < 26)

@@ -67,5 +67,15 @@ namespace NearShort.Tests
             Assert.Equal("down\n14 12\n", Turn("12 12", "0 0 0", 5, "done", (2, 2, 5), (24, 24, 5), (14, 12, 2)));
             Assert.Equal("down\n14 12\n", Turn("12 12", "0 0 0", 5, "done", (2, 2, 5), (14, 12, 2)));
         }
+
+        [Fact]
+        public void SlowCellCanBeStartOrStepAndCostsFourExtraMovesToCross()
+        {
+            var wall = Enumerable.Range(1, 25).Select(i => (i, 14, i == 12 ? -2 : -1));
+            Assert.Equal("right\n12 16\n", Turn("12 12", "0 0 0", 5, "done", wall.Concat(new[] { (12, 16, 5), (12, 18, 5) }).ToArray()));
+            Assert.Equal("right\nright ", Turn("5 5", "10 10 30", 40, "done", (5, 5, -2), (5, 7, 2)));
+            var wallWithSlowCell = Enumerable.Range(1, 25).Select(i => (i, 5, i == 5 ? -2 : -1));
+            Assert.Equal("left\n ", Turn("4 5", "10 10 30", 95, "done", wallWithSlowCell.Append((5, 6, 5)).ToArray()));
+        }
     }
 }
