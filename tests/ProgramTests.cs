@@ -30,6 +30,7 @@ namespace NearShort.Tests
             using var program = Process.Start(start);
             var output = program.StandardOutput.ReadToEnd();
             program.WaitForExit();
+            Directory.Delete(dir, true);
             return output;
         }
 
