@@ -209,6 +209,9 @@ namespace NearShort
             I = target[0];
             J = target[1];
             var key = I + " " + J;
+            // An unreachable target has no parent, so the path is empty.
+            if (!par.ContainsKey(key))
+                return new string[0];
             int n = 0;
             while (true)
             {
@@ -314,8 +317,7 @@ namespace NearShort
 
         /// <summary>
         /// Counts how many single moves it takes to walk from (myi, myj) to target by recomputing
-        /// the path each step; the loop never ends if the target is unreachable, because an empty
-        /// path yields no move.
+        /// the path each step; an unreachable target, whose path is empty, counts as int.MaxValue.
         /// </summary>
         private static int ff1(int myi, int myj, int[] target, int[,] board)
         {
@@ -362,6 +364,11 @@ namespace NearShort
                     tmptime = tmptime + 1;
                     tmpxxx = tmpxxx + 1;
 
+                }
+                else
+                {
+                    tmptime = int.MaxValue;
+                    break;
                 }
 
 
@@ -420,6 +427,11 @@ namespace NearShort
                     tmpxxx1 = tmpxxx1 + 1;
 
                 }
+                else
+                {
+                    tmptime1 = int.MaxValue;
+                    break;
+                }
 
 
             }
@@ -462,6 +474,11 @@ namespace NearShort
                     tmptime2 = tmptime2 + 1;
                     tmpxxx2 = tmpxxx2 + 1;
 
+                }
+                else
+                {
+                    tmptime2 = int.MaxValue;
+                    break;
                 }
 
 
@@ -517,7 +534,7 @@ namespace NearShort
         /// <summary>
         /// Finds a cell of value 1 not in the exclusion lists; with several candidates it picks the
         /// one whose walk to (x, y) counted by ff1 is shortest, and the first found wins ties;
-        /// "str" means none.
+        /// "str" means none is reachable.
         /// </summary>
         private static string poshtib22(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
         {
@@ -559,11 +576,11 @@ namespace NearShort
                     }
                 }
 
-                // With exactly one candidate it is returned without any distance check; unlike
-                // wherear1, no 10-step limit applies here.
+                // With exactly one candidate it is returned if reachable; unlike wherear1, no
+                // 10-step limit applies here.
                 if (tmps1.Count() == 1)
                 {
-                    return tmps1[0].ToString() + " " + tmps2[0].ToString();
+                    return countDist(board, x, y, new[] { tmps1[0], tmps2[0] }) != -1 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
                 }
                 else
                 {
@@ -593,7 +610,7 @@ namespace NearShort
                             }
 
                         }
-                        return tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                        return minibnum == int.MaxValue ? "str" : tmps1[minib].ToString() + " " + tmps2[minib].ToString();
                     }
                 }
 
@@ -645,7 +662,7 @@ namespace NearShort
 
                 if (tmps1.Count() == 1)
                 {
-                    return tmps1[0].ToString() + " " + tmps2[0].ToString();
+                    return countDist(board, x, y, new[] { tmps1[0], tmps2[0] }) != -1 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
                 }
                 else
                 {
@@ -675,7 +692,7 @@ namespace NearShort
                             }
 
                         }
-                        return tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                        return minibnum == int.MaxValue ? "str" : tmps1[minib].ToString() + " " + tmps2[minib].ToString();
                     }
                 }
 
@@ -815,9 +832,9 @@ namespace NearShort
                 }
 
 
-                // "done", an empty line, or cycleLeft of zero means no target is remembered, so a
-                // fresh choice is made below.
-                if (lastMove == "done" || cycleLeft == 0 || lastMove == "")
+                // "done", an empty line, the rest of a path printed on a bonus turn, or cycleLeft of
+                // zero means no target is remembered, so a fresh choice is made below.
+                if (lastMove == "done" || cycleLeft == 0 || lastMove == "" || !char.IsDigit(lastMove[0]))
                     not = 1;
                 else
                 {
@@ -977,12 +994,19 @@ namespace NearShort
                             ost11.Add(-10);
                             ost21.Add(-10);
                             // The search tries value 5 cells within reach first, then any 2, then
-                            // any 1; if all give "str", int.Parse of "str" throws.
+                            // any 1; if all give "str", no coin is reachable and "left" and "done"
+                            // are printed.
                             var temp1 = wherear1(myi, myj, board, ost11, ost21);
                             if (temp1 == "str")
                                 temp1 = poshtib1(myi, myj, board, ost11, ost21);
                             if (temp1 == "str")
                                 temp1 = poshtib22(myi, myj, board, ost11, ost21);
+                            if (temp1 == "str")
+                            {
+                                Console.WriteLine("left");
+                                Console.WriteLine("done");
+                                return;
+                            }
 
                             var resss = temp1.Split(' ');
                             target3[0] = int.Parse(resss[0]);
@@ -1067,6 +1091,12 @@ namespace NearShort
                             temp1 = poshtib1(myi, myj, board, ost1, ost2);
                         if (temp1 == "str")
                             temp1 = poshtib22(myi, myj, board, ost1, ost2);
+                        if (temp1 == "str")
+                        {
+                            Console.WriteLine("left");
+                            Console.WriteLine("done");
+                            return;
+                        }
 
 
                         var resss = temp1.Split(' ');

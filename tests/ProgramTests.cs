@@ -46,6 +46,10 @@ namespace NearShort.Tests
         {
             Assert.Equal("up\ndone\n", Turn("5 5", "0 0 0", 40, "done", (4, 5, 1), (5, 8, 5)));
             Assert.Equal("right\n5 8\n", Turn("5 5", "0 0 0", 40, "", (5, 8, 5)));
+            Assert.Equal("right\n5 8\n", Turn("5 5", "0 0 0", 40, "right right ", (5, 8, 5)));
+            var box = Enumerable.Range(9, 3).SelectMany(j => new[] { (4, j, -1), (6, j, -1) }).Concat(new[] { (5, 8, -1), (5, 12, -1) });
+            Assert.Equal("down\n7 5\n", Turn("5 5", "0 0 0", 40, "done", box.Concat(new[] { (5, 9, 5), (5, 10, 2), (5, 11, 2), (7, 5, 1) }).ToArray()));
+            Assert.Equal("left\ndone\n", Turn("5 5", "0 0 0", 40, "done", box.Concat(new[] { (5, 9, 2), (5, 10, 1), (5, 11, 1) }).ToArray()));
         }
 
         [Fact]
@@ -60,6 +64,7 @@ namespace NearShort.Tests
         {
             Assert.Equal("right\ndone\n", Turn("5 5", "0 0 0", 41, "5 5", (5, 6, 1)));
             Assert.Equal("right\n5 6\n", Turn("5 5", "0 0 0", 40, "5 5", (5, 6, 1)));
+            Assert.Equal("left\ndone\n", Turn("5 5", "0 0 0", 40, "5 5"));
         }
 
         [Fact]
