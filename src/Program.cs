@@ -319,7 +319,7 @@ namespace NearShort
         /// Counts how many single moves it takes to walk from (myi, myj) to target by recomputing
         /// the path each step; an unreachable target, whose path is empty, counts as int.MaxValue.
         /// </summary>
-        private static int ff1(int myi, int myj, int[] target, int[,] board)
+        private static int countSteps(int myi, int myj, int[] target, int[,] board)
         {
             int tmptime = 0;
             int backed = 0;
@@ -380,7 +380,7 @@ namespace NearShort
         /// Returns "t" when the second start needs strictly more steps than the first to reach
         /// target, and "f" otherwise, including ties.
         /// </summary>
-        private static string fm1(int myi, int myj, int i2, int j2, int[] target, int[,] board)
+        private static string secondIsFarther(int myi, int myj, int i2, int j2, int[] target, int[,] board)
         {
             int tmptime1 = 0;
             int tmptime2 = 0;
@@ -498,7 +498,7 @@ namespace NearShort
         /// Returns "t" if some interior cell (1..25) holds the value em and is not listed in the
         /// paired exclusion lists ost1/ost2.
         /// </summary>
-        private static string gasht1(int[,] board, int em, List<int> ost1, List<int> ost2)
+        private static string hasValue(int[,] board, int em, List<int> ost1, List<int> ost2)
         {
             int pp = 0;
             for (int ii = 1; ii < 26; ii++)
@@ -533,17 +533,17 @@ namespace NearShort
         }
         /// <summary>
         /// Finds a cell of value 1 not in the exclusion lists; with several candidates it picks the
-        /// one whose walk to (x, y) counted by ff1 is shortest, and the first found wins ties;
-        /// "str" means none is reachable.
+        /// one whose walk to (x, y) counted by countSteps is shortest, and the first found wins
+        /// ties; "str" means none is reachable.
         /// </summary>
-        private static string poshtib22(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        private static string nearestOne(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
         {
             List<int> tmps1 = new List<int>();
             List<int> tmps2 = new List<int>();
             int[] temp4 = new int[2];
             int[] target13 = new[] { x, y };
             int tmptime = 0;
-            if (gasht1(board, 1, ost1, ost2) == "f")
+            if (hasValue(board, 1, ost1, ost2) == "f")
             {
                 tmptime = 1;
             }
@@ -576,7 +576,7 @@ namespace NearShort
                     }
                 }
 
-                // With exactly one candidate it is returned if reachable; unlike wherear1, no
+                // With exactly one candidate it is returned if reachable; unlike nearestFive, no
                 // 10-step limit applies here.
                 if (tmps1.Count() == 1)
                 {
@@ -589,7 +589,7 @@ namespace NearShort
                         List<int> timeslist = new List<int>();
                         for (int jj = 0; jj < tmps1.Count(); jj++)
                         {
-                            timeslist.Add(ff1(tmps1[jj], tmps2[jj], target13, board));
+                            timeslist.Add(countSteps(tmps1[jj], tmps2[jj], target13, board));
                         }
                         int minib = 0;
                         int minibnum = 0;
@@ -618,16 +618,16 @@ namespace NearShort
             return "str";
         }
         /// <summary>
-        /// Same selection as poshtib22 but for cells of value 2.
+        /// Same selection as nearestOne but for cells of value 2.
         /// </summary>
-        private static string poshtib1(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        private static string nearestTwo(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
         {
             List<int> tmps1 = new List<int>();
             List<int> tmps2 = new List<int>();
             int[] temp4 = new int[2];
             int[] target13 = new[] { x, y };
             int tmptime = 0;
-            if (gasht1(board, 2, ost1, ost2) == "f")
+            if (hasValue(board, 2, ost1, ost2) == "f")
             {
                 tmptime = 1;
             }
@@ -671,7 +671,7 @@ namespace NearShort
                         List<int> timeslist = new List<int>();
                         for (int jj = 0; jj < tmps1.Count(); jj++)
                         {
-                            timeslist.Add(ff1(tmps1[jj], tmps2[jj], target13, board));
+                            timeslist.Add(countSteps(tmps1[jj], tmps2[jj], target13, board));
                         }
                         int minib = 0;
                         int minibnum = 0;
@@ -706,14 +706,14 @@ namespace NearShort
         /// Same selection for cells of value 5, but the nearest one is refused and "str" returned
         /// when the walk from (x, y) to it exceeds 10 steps.
         /// </summary>
-        private static string wherear1(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        private static string nearestFive(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
         {
             List<int> tmps1 = new List<int>();
             List<int> tmps2 = new List<int>();
             int[] temp2 = new int[2];
             int[] tar23 = new[] { x, y };
             int tmptime = 0;
-            if (gasht1(board, 5, ost1, ost2) == "f")
+            if (hasValue(board, 5, ost1, ost2) == "f")
             {
                 tmptime = 1;
             }
@@ -748,7 +748,7 @@ namespace NearShort
 
                 if (tmps1.Count() == 1)
                 {
-                    return ff1(x, y, new[] { tmps1[0], tmps2[0] }, board) <= 10 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
+                    return countSteps(x, y, new[] { tmps1[0], tmps2[0] }, board) <= 10 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
                 }
                 else
                 {
@@ -757,7 +757,7 @@ namespace NearShort
                         List<int> timeslist = new List<int>();
                         for (int jj = 0; jj < tmps1.Count(); jj++)
                         {
-                            timeslist.Add(ff1(tmps1[jj], tmps2[jj], tar23, board));
+                            timeslist.Add(countSteps(tmps1[jj], tmps2[jj], tar23, board));
                         }
                         int minib = 0;
                         int minibnum = 0;
@@ -780,7 +780,7 @@ namespace NearShort
                         }
                         temp2[0] = tmps1[minib];
                         temp2[1] = tmps2[minib];
-                        if (ff1(x, y, temp2, board) > 10)
+                        if (countSteps(x, y, temp2, board) > 10)
                         {
                             tmptime = 2;
                         }
@@ -996,11 +996,11 @@ namespace NearShort
                             // The search tries value 5 cells within reach first, then any 2, then
                             // any 1; if all give "str", no coin is reachable and "left" and "done"
                             // are printed.
-                            var temp1 = wherear1(myi, myj, board, ost11, ost21);
+                            var temp1 = nearestFive(myi, myj, board, ost11, ost21);
                             if (temp1 == "str")
-                                temp1 = poshtib1(myi, myj, board, ost11, ost21);
+                                temp1 = nearestTwo(myi, myj, board, ost11, ost21);
                             if (temp1 == "str")
-                                temp1 = poshtib22(myi, myj, board, ost11, ost21);
+                                temp1 = nearestOne(myi, myj, board, ost11, ost21);
                             if (temp1 == "str")
                             {
                                 Console.WriteLine("left");
@@ -1085,12 +1085,12 @@ namespace NearShort
                         List<int> ost2 = new List<int>();
                         ost1.Add(-10);
                         ost2.Add(-10);
-                        var temp1 = wherear1(myi, myj, board, ost1, ost2);
+                        var temp1 = nearestFive(myi, myj, board, ost1, ost2);
 
                         if (temp1 == "str")
-                            temp1 = poshtib1(myi, myj, board, ost1, ost2);
+                            temp1 = nearestTwo(myi, myj, board, ost1, ost2);
                         if (temp1 == "str")
-                            temp1 = poshtib22(myi, myj, board, ost1, ost2);
+                            temp1 = nearestOne(myi, myj, board, ost1, ost2);
                         if (temp1 == "str")
                         {
                             Console.WriteLine("left");
