@@ -495,34 +495,34 @@ namespace NearShort
         }
 
         /// <summary>
-        /// Returns "t" if some interior cell (1..25) holds the value em and is not listed in the
-        /// paired exclusion lists ost1/ost2.
+        /// Returns "t" if some interior cell (1..25) holds value and is not listed in the paired
+        /// exclusion lists excludedRows/excludedCols.
         /// </summary>
-        private static string hasValue(int[,] board, int em, List<int> ost1, List<int> ost2)
+        private static string hasValue(int[,] board, int value, List<int> excludedRows, List<int> excludedCols)
         {
-            int pp = 0;
+            int found = 0;
             for (int ii = 1; ii < 26; ii++)
             {
                 for (int jj = 1; jj < 26; jj++)
                 {
-                    int temp22 = 0;
-                    for (int kk = 0; kk < ost1.Count; kk++)
+                    int excluded = 0;
+                    for (int kk = 0; kk < excludedRows.Count; kk++)
                     {
-                        if (ii == ost1[kk] && jj == ost2[kk])
+                        if (ii == excludedRows[kk] && jj == excludedCols[kk])
                         {
-                            temp22 = 1;
+                            excluded = 1;
                         }
                     }
-                    if (board[ii, jj] == em && temp22 == 0)
+                    if (board[ii, jj] == value && excluded == 0)
                     {
-                        pp = 1;
+                        found = 1;
                         // This break leaves only the inner loop; the outer loop keeps scanning,
-                        // which does not change the result once pp is 1.
+                        // which does not change the result once found is 1.
                         break;
                     }
                 }
             }
-            if (pp == 0)
+            if (found == 0)
             {
                 return "f";
             }
@@ -536,18 +536,17 @@ namespace NearShort
         /// one whose walk to (x, y) counted by countSteps is shortest, and the first found wins
         /// ties; "str" means none is reachable.
         /// </summary>
-        private static string nearestOne(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        private static string nearestOne(int x, int y, int[,] board, List<int> excludedRows, List<int> excludedCols)
         {
-            List<int> tmps1 = new List<int>();
-            List<int> tmps2 = new List<int>();
-            int[] temp4 = new int[2];
-            int[] target13 = new[] { x, y };
-            int tmptime = 0;
-            if (hasValue(board, 1, ost1, ost2) == "f")
+            List<int> candidateRows = new List<int>();
+            List<int> candidateCols = new List<int>();
+            int[] start = new[] { x, y };
+            int refused = 0;
+            if (hasValue(board, 1, excludedRows, excludedCols) == "f")
             {
-                tmptime = 1;
+                refused = 1;
             }
-            if (tmptime == 0)
+            if (refused == 0)
             {
                 for (int ii = 1; ii <= 25; ii++)
                 {
@@ -556,20 +555,18 @@ namespace NearShort
                     {
                         if (board[ii, jj] == 1)
                         {
-                            int temp22 = 0;
-                            for (int kk = 0; kk < ost1.Count; kk++)
+                            int excluded = 0;
+                            for (int kk = 0; kk < excludedRows.Count; kk++)
                             {
-                                if (ii == ost1[kk] && jj == ost2[kk])
+                                if (ii == excludedRows[kk] && jj == excludedCols[kk])
                                 {
-                                    temp22 = 1;
+                                    excluded = 1;
                                 }
                             }
-                            if (temp22 == 0)
+                            if (excluded == 0)
                             {
-                                temp4[0] = ii;
-                                temp4[1] = jj;
-                                tmps1.Add(temp4[0]);
-                                tmps2.Add(temp4[1]);
+                                candidateRows.Add(ii);
+                                candidateCols.Add(jj);
                             }
 
                         }
@@ -578,39 +575,39 @@ namespace NearShort
 
                 // With exactly one candidate it is returned if reachable; unlike nearestFive, no
                 // 10-step limit applies here.
-                if (tmps1.Count() == 1)
+                if (candidateRows.Count() == 1)
                 {
-                    return countDist(board, x, y, new[] { tmps1[0], tmps2[0] }) != -1 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
+                    return countDist(board, x, y, new[] { candidateRows[0], candidateCols[0] }) != -1 ? candidateRows[0].ToString() + " " + candidateCols[0].ToString() : "str";
                 }
                 else
                 {
-                    if (tmps1.Count >= 2)
+                    if (candidateRows.Count >= 2)
                     {
-                        List<int> timeslist = new List<int>();
-                        for (int jj = 0; jj < tmps1.Count(); jj++)
+                        List<int> steps = new List<int>();
+                        for (int jj = 0; jj < candidateRows.Count(); jj++)
                         {
-                            timeslist.Add(countSteps(tmps1[jj], tmps2[jj], target13, board));
+                            steps.Add(countSteps(candidateRows[jj], candidateCols[jj], start, board));
                         }
-                        int minib = 0;
-                        int minibnum = 0;
-                        for (int jj = 0; jj < timeslist.Count(); jj++)
+                        int best = 0;
+                        int bestSteps = 0;
+                        for (int jj = 0; jj < steps.Count(); jj++)
                         {
                             if (jj == 0)
                             {
-                                minib = jj;
-                                minibnum = timeslist[jj];
+                                best = jj;
+                                bestSteps = steps[jj];
                             }
                             else
                             {
-                                if (timeslist[jj] < minibnum)
+                                if (steps[jj] < bestSteps)
                                 {
-                                    minibnum = timeslist[jj];
-                                    minib = jj;
+                                    bestSteps = steps[jj];
+                                    best = jj;
                                 }
                             }
 
                         }
-                        return minibnum == int.MaxValue ? "str" : tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                        return bestSteps == int.MaxValue ? "str" : candidateRows[best].ToString() + " " + candidateCols[best].ToString();
                     }
                 }
 
@@ -620,18 +617,17 @@ namespace NearShort
         /// <summary>
         /// Same selection as nearestOne but for cells of value 2.
         /// </summary>
-        private static string nearestTwo(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        private static string nearestTwo(int x, int y, int[,] board, List<int> excludedRows, List<int> excludedCols)
         {
-            List<int> tmps1 = new List<int>();
-            List<int> tmps2 = new List<int>();
-            int[] temp4 = new int[2];
-            int[] target13 = new[] { x, y };
-            int tmptime = 0;
-            if (hasValue(board, 2, ost1, ost2) == "f")
+            List<int> candidateRows = new List<int>();
+            List<int> candidateCols = new List<int>();
+            int[] start = new[] { x, y };
+            int refused = 0;
+            if (hasValue(board, 2, excludedRows, excludedCols) == "f")
             {
-                tmptime = 1;
+                refused = 1;
             }
-            if (tmptime == 0)
+            if (refused == 0)
             {
                 for (int ii = 1; ii <= 25; ii++)
                 {
@@ -640,59 +636,57 @@ namespace NearShort
                     {
                         if (board[ii, jj] == 2)
                         {
-                            int temp22 = 0;
-                            for (int kk = 0; kk < ost1.Count; kk++)
+                            int excluded = 0;
+                            for (int kk = 0; kk < excludedRows.Count; kk++)
                             {
-                                if (ii == ost1[kk] && jj == ost2[kk])
+                                if (ii == excludedRows[kk] && jj == excludedCols[kk])
                                 {
-                                    temp22 = 1;
+                                    excluded = 1;
                                 }
                             }
-                            if (temp22 == 0)
+                            if (excluded == 0)
                             {
-                                temp4[0] = ii;
-                                temp4[1] = jj;
-                                tmps1.Add(temp4[0]);
-                                tmps2.Add(temp4[1]);
+                                candidateRows.Add(ii);
+                                candidateCols.Add(jj);
                             }
 
                         }
                     }
                 }
 
-                if (tmps1.Count() == 1)
+                if (candidateRows.Count() == 1)
                 {
-                    return countDist(board, x, y, new[] { tmps1[0], tmps2[0] }) != -1 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
+                    return countDist(board, x, y, new[] { candidateRows[0], candidateCols[0] }) != -1 ? candidateRows[0].ToString() + " " + candidateCols[0].ToString() : "str";
                 }
                 else
                 {
-                    if (tmps1.Count >= 2)
+                    if (candidateRows.Count >= 2)
                     {
-                        List<int> timeslist = new List<int>();
-                        for (int jj = 0; jj < tmps1.Count(); jj++)
+                        List<int> steps = new List<int>();
+                        for (int jj = 0; jj < candidateRows.Count(); jj++)
                         {
-                            timeslist.Add(countSteps(tmps1[jj], tmps2[jj], target13, board));
+                            steps.Add(countSteps(candidateRows[jj], candidateCols[jj], start, board));
                         }
-                        int minib = 0;
-                        int minibnum = 0;
-                        for (int jj = 0; jj < timeslist.Count(); jj++)
+                        int best = 0;
+                        int bestSteps = 0;
+                        for (int jj = 0; jj < steps.Count(); jj++)
                         {
                             if (jj == 0)
                             {
-                                minib = jj;
-                                minibnum = timeslist[jj];
+                                best = jj;
+                                bestSteps = steps[jj];
                             }
                             else
                             {
-                                if (timeslist[jj] < minibnum)
+                                if (steps[jj] < bestSteps)
                                 {
-                                    minibnum = timeslist[jj];
-                                    minib = jj;
+                                    bestSteps = steps[jj];
+                                    best = jj;
                                 }
                             }
 
                         }
-                        return minibnum == int.MaxValue ? "str" : tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                        return bestSteps == int.MaxValue ? "str" : candidateRows[best].ToString() + " " + candidateCols[best].ToString();
                     }
                 }
 
@@ -706,18 +700,17 @@ namespace NearShort
         /// Same selection for cells of value 5, but the nearest one is refused and "str" returned
         /// when the walk from (x, y) to it exceeds 10 steps.
         /// </summary>
-        private static string nearestFive(int x, int y, int[,] board, List<int> ost1, List<int> ost2)
+        private static string nearestFive(int x, int y, int[,] board, List<int> excludedRows, List<int> excludedCols)
         {
-            List<int> tmps1 = new List<int>();
-            List<int> tmps2 = new List<int>();
-            int[] temp2 = new int[2];
-            int[] tar23 = new[] { x, y };
-            int tmptime = 0;
-            if (hasValue(board, 5, ost1, ost2) == "f")
+            List<int> candidateRows = new List<int>();
+            List<int> candidateCols = new List<int>();
+            int[] start = new[] { x, y };
+            int refused = 0;
+            if (hasValue(board, 5, excludedRows, excludedCols) == "f")
             {
-                tmptime = 1;
+                refused = 1;
             }
-            if (tmptime == 0)
+            if (refused == 0)
             {
                 for (int ii = 1; ii <= 25; ii++)
                 {
@@ -726,67 +719,63 @@ namespace NearShort
                     {
                         if (board[ii, jj] == 5)
                         {
-                            int temp22 = 0;
-                            for (int kk = 0; kk < ost1.Count; kk++)
+                            int excluded = 0;
+                            for (int kk = 0; kk < excludedRows.Count; kk++)
                             {
-                                if (ii == ost1[kk] && jj == ost2[kk])
+                                if (ii == excludedRows[kk] && jj == excludedCols[kk])
                                 {
-                                    temp22 = 1;
+                                    excluded = 1;
                                 }
                             }
-                            if (temp22 == 0)
+                            if (excluded == 0)
                             {
-                                temp2[0] = ii;
-                                temp2[1] = jj;
-                                tmps1.Add(temp2[0]);
-                                tmps2.Add(temp2[1]);
+                                candidateRows.Add(ii);
+                                candidateCols.Add(jj);
                             }
 
                         }
                     }
                 }
 
-                if (tmps1.Count() == 1)
+                if (candidateRows.Count() == 1)
                 {
-                    return countSteps(x, y, new[] { tmps1[0], tmps2[0] }, board) <= 10 ? tmps1[0].ToString() + " " + tmps2[0].ToString() : "str";
+                    return countSteps(x, y, new[] { candidateRows[0], candidateCols[0] }, board) <= 10 ? candidateRows[0].ToString() + " " + candidateCols[0].ToString() : "str";
                 }
                 else
                 {
-                    if (tmps1.Count >= 2)
+                    if (candidateRows.Count >= 2)
                     {
-                        List<int> timeslist = new List<int>();
-                        for (int jj = 0; jj < tmps1.Count(); jj++)
+                        List<int> steps = new List<int>();
+                        for (int jj = 0; jj < candidateRows.Count(); jj++)
                         {
-                            timeslist.Add(countSteps(tmps1[jj], tmps2[jj], tar23, board));
+                            steps.Add(countSteps(candidateRows[jj], candidateCols[jj], start, board));
                         }
-                        int minib = 0;
-                        int minibnum = 0;
-                        for (int jj = 0; jj < timeslist.Count(); jj++)
+                        int best = 0;
+                        int bestSteps = 0;
+                        for (int jj = 0; jj < steps.Count(); jj++)
                         {
                             if (jj == 0)
                             {
-                                minib = jj;
-                                minibnum = timeslist[jj];
+                                best = jj;
+                                bestSteps = steps[jj];
                             }
                             else
                             {
-                                if (timeslist[jj] < minibnum)
+                                if (steps[jj] < bestSteps)
                                 {
-                                    minibnum = timeslist[jj];
-                                    minib = jj;
+                                    bestSteps = steps[jj];
+                                    best = jj;
                                 }
                             }
 
                         }
-                        temp2[0] = tmps1[minib];
-                        temp2[1] = tmps2[minib];
-                        if (countSteps(x, y, temp2, board) > 10)
+                        if (countSteps(x, y, new[] { candidateRows[best], candidateCols[best] }, board) > 10)
                         {
-                            tmptime = 2;
+                            refused = 2;
                         }
-                        if (tmptime != 2)
+                        if (refused != 2)
                         {
-                            return tmps1[minib].ToString() + " " + tmps2[minib].ToString();
+                            return candidateRows[best].ToString() + " " + candidateCols[best].ToString();
                         }
 
                     }
