@@ -321,59 +321,58 @@ namespace NearShort
         /// </summary>
         private static int countSteps(int myi, int myj, int[] target, int[,] board)
         {
-            int tmptime = 0;
-            int backed = 0;
-            int tmpxxx = myi;
-            int tmpyyy = myj;
-            while (backed == 0)
+            int steps = 0;
+            int row = myi;
+            int col = myj;
+            while (true)
             {
 
 
-                if (tmpxxx == target[0] && tmpyyy == target[1])
+                if (row == target[0] && col == target[1])
                 {
 
                     break;
                 }
-                string path_s = findPath(board, tmpxxx, tmpyyy, target);
+                string path = findPath(board, row, col, target);
 
-                string[] path_arr = path_s.Split(' ');
-                if (path_arr[0] == "right")
+                string[] moves = path.Split(' ');
+                if (moves[0] == "right")
                 {
 
-                    tmptime = tmptime + 1;
-                    tmpyyy = tmpyyy + 1;
+                    steps = steps + 1;
+                    col = col + 1;
 
                 }
-                else if (path_arr[0] == "left")
+                else if (moves[0] == "left")
                 {
 
-                    tmptime = tmptime + 1;
-                    tmpyyy = tmpyyy - 1;
+                    steps = steps + 1;
+                    col = col - 1;
 
                 }
-                else if (path_arr[0] == "up")
+                else if (moves[0] == "up")
                 {
 
-                    tmptime = tmptime + 1;
-                    tmpxxx = tmpxxx - 1;
+                    steps = steps + 1;
+                    row = row - 1;
 
                 }
-                else if (path_arr[0] == "down")
+                else if (moves[0] == "down")
                 {
 
-                    tmptime = tmptime + 1;
-                    tmpxxx = tmpxxx + 1;
+                    steps = steps + 1;
+                    row = row + 1;
 
                 }
                 else
                 {
-                    tmptime = int.MaxValue;
+                    steps = int.MaxValue;
                     break;
                 }
 
 
             }
-            return tmptime;
+            return steps;
 
         }
         /// <summary>
@@ -382,108 +381,107 @@ namespace NearShort
         /// </summary>
         private static string secondIsFarther(int myi, int myj, int i2, int j2, int[] target, int[,] board)
         {
-            int tmptime1 = 0;
-            int tmptime2 = 0;
-            int backed = 0;
-            int tmpxxx1 = myi;
-            int tmpyyy1 = myj;
-            int tmpxxx2 = i2;
-            int tmpyyy2 = j2;
-            while (backed == 0)
+            int steps1 = 0;
+            int steps2 = 0;
+            int row1 = myi;
+            int col1 = myj;
+            int row2 = i2;
+            int col2 = j2;
+            while (true)
             {
-                if (tmpxxx1 == target[0] && tmpyyy1 == target[1])
+                if (row1 == target[0] && col1 == target[1])
                 {
 
                     break;
                 }
-                string path_s = findPath(board, tmpxxx1, tmpyyy1, target);
+                string path = findPath(board, row1, col1, target);
 
-                string[] path_arr = path_s.Split(' ');
-                if (path_arr[0] == "right")
+                string[] moves = path.Split(' ');
+                if (moves[0] == "right")
                 {
 
-                    tmptime1 = tmptime1 + 1;
-                    tmpyyy1 = tmpyyy1 + 1;
+                    steps1 = steps1 + 1;
+                    col1 = col1 + 1;
 
                 }
-                else if (path_arr[0] == "left")
+                else if (moves[0] == "left")
                 {
 
-                    tmptime1 = tmptime1 + 1;
-                    tmpyyy1 = tmpyyy1 - 1;
+                    steps1 = steps1 + 1;
+                    col1 = col1 - 1;
 
                 }
-                else if (path_arr[0] == "up")
+                else if (moves[0] == "up")
                 {
 
-                    tmptime1 = tmptime1 + 1;
-                    tmpxxx1 = tmpxxx1 - 1;
+                    steps1 = steps1 + 1;
+                    row1 = row1 - 1;
 
                 }
-                else if (path_arr[0] == "down")
+                else if (moves[0] == "down")
                 {
 
-                    tmptime1 = tmptime1 + 1;
-                    tmpxxx1 = tmpxxx1 + 1;
+                    steps1 = steps1 + 1;
+                    row1 = row1 + 1;
 
                 }
                 else
                 {
-                    tmptime1 = int.MaxValue;
+                    steps1 = int.MaxValue;
                     break;
                 }
 
 
             }
-            while (backed == 0)
+            while (true)
             {
 
 
-                if (tmpxxx2 == target[0] && tmpyyy2 == target[1])
+                if (row2 == target[0] && col2 == target[1])
                 {
 
                     break;
                 }
-                string path_s = findPath(board, tmpxxx2, tmpyyy2, target);
+                string path = findPath(board, row2, col2, target);
 
-                string[] path_arr = path_s.Split(' ');
-                if (path_arr[0] == "right")
+                string[] moves = path.Split(' ');
+                if (moves[0] == "right")
                 {
 
-                    tmptime2 = tmptime2 + 1;
-                    tmpyyy2 = tmpyyy2 + 1;
+                    steps2 = steps2 + 1;
+                    col2 = col2 + 1;
 
                 }
-                else if (path_arr[0] == "left")
+                else if (moves[0] == "left")
                 {
 
-                    tmptime2 = tmptime2 + 1;
-                    tmpyyy2 = tmpyyy2 - 1;
+                    steps2 = steps2 + 1;
+                    col2 = col2 - 1;
 
                 }
-                else if (path_arr[0] == "up")
+                else if (moves[0] == "up")
                 {
 
-                    tmptime2 = tmptime2 + 1;
-                    tmpxxx2 = tmpxxx2 - 1;
+                    steps2 = steps2 + 1;
+                    row2 = row2 - 1;
 
                 }
-                else if (path_arr[0] == "down")
+                else if (moves[0] == "down")
                 {
 
-                    tmptime2 = tmptime2 + 1;
-                    tmpxxx2 = tmpxxx2 + 1;
+                    steps2 = steps2 + 1;
+                    row2 = row2 + 1;
 
                 }
                 else
                 {
-                    tmptime2 = int.MaxValue;
+                    steps2 = int.MaxValue;
                     break;
                 }
 
 
             }
-            if (tmptime2 > tmptime1)
+            if (steps2 > steps1)
             {
                 return "t";
             }
