@@ -7,16 +7,16 @@ namespace NearShort
 {
     internal class Program
     {
-        private static int[,] GetBoard(string[] s)
+        private static int[,] GetBoard(string[] input)
         {
             var board = new int[27, 27];
             for (int i = 0; i < 27; i++)
             {
                 // Board rows come from input lines 4 through 30; each must hold at least 27
                 // whitespace-separated integers or int.Parse or the index throws.
-                var temp = s[i + 4].Split();
+                var row = input[i + 4].Split();
                 for (int j = 0; j < 27; j++)
-                    board[i, j] = int.Parse(temp[j]);
+                    board[i, j] = int.Parse(row[j]);
             }
             return board;
         }
@@ -32,7 +32,7 @@ namespace NearShort
                 j = 3;
             else if (j > 23)
                 j = 23;
-            var s = 0;
+            var sum = 0;
             for (int x = i - 2; x <= i + 2; x++)
             {
                 for (int y = j - 2; y <= j + 2; y++)
@@ -40,19 +40,19 @@ namespace NearShort
                     // Only positive cells contribute, so walls (-1) and the -2 cells never lower
                     // the sum.
                     if (board[x, y] > 0)
-                        s += board[x, y];
+                        sum += board[x, y];
                 }
             }
-            return s;
+            return sum;
         }
-        private static int[] findTarget(int[,] board, int myi, int myj, int cycleLeft)
+        private static int[] findTarget(int[,] board, int myi, int myj, int budget)
         {
             var N = board.GetLength(0);
-            int b = 0;
-            int m = 0;
-            int u = 0;
-            int v = 0;
-            double f = 0;
+            int bestDist = 0;
+            int bestValue = 0;
+            int bestI = 0;
+            int bestJ = 0;
+            double bestDensity = 0;
             var hasAny = false;
             for (int i = 0; i < N; i++)
             {
@@ -68,23 +68,23 @@ namespace NearShort
                         // dist == 0 is never excluded here, and dividing by it gives infinity for
                         // density, so the current cell can win the comparison outright when it is
                         // positive.
-                        if (dist != -1 && cycleLeft >= dist && (b == 0 || ((double)board[i, j] / (double)dist) + density > ((double)m / (double)b) + f))
+                        if (dist != -1 && budget >= dist && (bestDist == 0 || ((double)board[i, j] / dist) + density > ((double)bestValue / bestDist) + bestDensity))
                         {
-                            b = dist;
-                            m = board[i, j];
-                            f = density;
-                            u = i;
-                            v = j;
+                            bestDist = dist;
+                            bestValue = board[i, j];
+                            bestDensity = density;
+                            bestI = i;
+                            bestJ = j;
                         }
                     }
                 }
             }
-            // b stays 0 when no positive cell is reachable within the budget, so the caller
+            // bestDist stays 0 when no positive cell is reachable within the budget, so the caller
             // receives a single-element array with -1 as the sentinel.
-            if (!hasAny || b == 0)
+            if (!hasAny || bestDist == 0)
                 return new int[] { -1 };
 
-            return new[] { u, v };
+            return new[] { bestI, bestJ };
         }
         private static string findPath(int[,] board, int myi, int myj, int[] target)
         {
