@@ -115,7 +115,7 @@ namespace NearShort
         {
             IDictionary<string, LinkedList<string>> neighbours = new Dictionary<string, LinkedList<string>>();
             IDictionary<string, bool> visitedNodes = new Dictionary<string, bool>();
-            IDictionary<string, string> par = new Dictionary<string, string>();
+            IDictionary<string, string> parent = new Dictionary<string, string>();
             int[] xcoords = new int[] { -1, 1, 0, 0 };
             int[] ycoords = new int[] { 0, 0, 1, -1 };
 
@@ -132,7 +132,7 @@ namespace NearShort
                     {
                         for (int d = 0; d < 4; d++)
                         {
-                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + (d < 3 ? " " + (d + 1) : "") }.ToList()));
+                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + (d < 3 ? " " + (d + 1) : "") }));
                             visitedNodes.Add(i + " " + j + " " + d, false);
                         }
                     }
@@ -170,7 +170,7 @@ namespace NearShort
             var current = 1;
             var next = 0;
             // The start node is never marked visited, so a neighbour can queue it again, and
-            // par.Add would then throw on a duplicate key if that happened twice.
+            // parent.Add would then throw on a duplicate key if that happened twice.
             queue.Add(myi + " " + myj);
 
             while (queue.Count > 0)
@@ -190,7 +190,7 @@ namespace NearShort
 
                     queue.Add(neighbours[item].ElementAt(i));
                     visitedNodes[neighbours[item].ElementAt(i)] = true;
-                    par.Add(neighbours[item].ElementAt(i), item);
+                    parent.Add(neighbours[item].ElementAt(i), item);
                     next++;
                 }
                 current--;
@@ -205,12 +205,10 @@ namespace NearShort
             // The path array holds exactly result entries, one per step; when start equals target
             // result is 0 and res[0] throws.
             var res = new string[result];
-            int I = 0, J = 0;
-            I = target[0];
-            J = target[1];
+            int I = target[0], J = target[1];
             var key = I + " " + J;
             // An unreachable target has no parent, so the path is empty.
-            if (!par.ContainsKey(key))
+            if (!parent.ContainsKey(key))
                 return new string[0];
             int n = 0;
             while (true)
@@ -220,13 +218,12 @@ namespace NearShort
 
                 // Walking parents back from the target stops at the step whose parent is the
                 // start, so the start itself is never included in the path.
-                if (String.IsNullOrEmpty(par[key]) || par[key] == myi + " " + myj)
+                if (String.IsNullOrEmpty(parent[key]) || parent[key] == myi + " " + myj)
                     break;
 
-                var newI = int.Parse(par[key].Split()[0]);
-                J = int.Parse(par[key].Split()[1]);
-                I = newI;
-                key = par[key];
+                I = int.Parse(parent[key].Split()[0]);
+                J = int.Parse(parent[key].Split()[1]);
+                key = parent[key];
             }
             Array.Reverse(res);
             return res;
@@ -252,7 +249,7 @@ namespace NearShort
                     {
                         for (int d = 0; d < 4; d++)
                         {
-                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + (d < 3 ? " " + (d + 1) : "") }.ToList()));
+                            neighbours.Add(i + " " + j + " " + d, new LinkedList<string>(new[] { i + " " + j + (d < 3 ? " " + (d + 1) : "") }));
                             visitedNodes.Add(i + " " + j + " " + d, false);
                         }
                     }
