@@ -801,77 +801,76 @@ namespace NearShort
             // 25.
             if (!(bonusI >= 1 && bonusJ >= 1 && bonusI <= 25) || bonusJ > 25)
             {
-                var me = 0;
-                var her = 0;
-                var not = 0;
-                // me is 2 on even cycleLeft and 1 on odd, and is the minimum neighbour value
+                var needed = 0;
+                var noNeighbour = 0;
+                var noTarget = 0;
+                // needed is 2 on even cycleLeft and 1 on odd, and is the minimum neighbour value
                 // needed to take it directly after reaching the remembered target.
                 if (cycleLeft % 2 == 0)
                 {
-                    me = 2;
+                    needed = 2;
                 }
                 else
                 {
-                    me = 1;
+                    needed = 1;
                 }
 
 
                 // "done", an empty line, the rest of a path printed on a bonus turn, or cycleLeft of
                 // zero means no target is remembered, so a fresh choice is made below.
                 if (lastMove == "done" || cycleLeft == 0 || lastMove == "" || !char.IsDigit(lastMove[0]))
-                    not = 1;
+                    noTarget = 1;
                 else
                 {
-                    var ss = lastMove;
-                    var arrf = ss.Split(' ');
-                    int[] target2 = new int[2];
+                    var rememberedParts = lastMove.Split(' ');
+                    int[] remembered = new int[2];
                     // The remembered target is read as "row col", the order this program prints
                     // it, unlike the column-first position lines.
-                    target2[0] = int.Parse(arrf[0]);
-                    target2[1] = int.Parse(arrf[1]);
-                    int[] target3 = new int[2];
-                    if (!(myi == target2[0] && myj == target2[1]))
+                    remembered[0] = int.Parse(rememberedParts[0]);
+                    remembered[1] = int.Parse(rememberedParts[1]);
+                    int[] target = new int[2];
+                    if (!(myi == remembered[0] && myj == remembered[1]))
                     {
                         // The four orthogonal neighbours, in the order up, down, left, right;
                         // out-of-range ones are skipped and the first in-range one seeds the
                         // maximum.
-                        int[] right22 = new[] { myi - 1, myi + 1, myi, myi };
-                        int[] left22 = new[] { myj, myj, myj - 1, myj + 1 };
-                        int maxx22 = -10;
+                        int[] rows = new[] { myi - 1, myi + 1, myi, myi };
+                        int[] cols = new[] { myj, myj, myj - 1, myj + 1 };
+                        int best = -10;
                         for (int i = 0; i < 4; i++)
                         {
-                            if (right22[i] > 0 && right22[i] < 26 && (left22[i] > 0 && left22[i] < 26))
+                            if (rows[i] > 0 && rows[i] < 26 && (cols[i] > 0 && cols[i] < 26))
                             {
 
                                 if (i == 0)
                                 {
 
 
-                                    maxx22 = board[right22[i], left22[i]];
+                                    best = board[rows[i], cols[i]];
 
-                                    target3[0] = right22[i];
-                                    target3[1] = left22[i];
+                                    target[0] = rows[i];
+                                    target[1] = cols[i];
 
                                 }
                                 else
                                 {
 
-                                    if (maxx22 == -10)
+                                    if (best == -10)
                                     {
 
-                                        maxx22 = board[right22[i], left22[i]];
-                                        target3[0] = right22[i];
-                                        target3[1] = left22[i];
+                                        best = board[rows[i], cols[i]];
+                                        target[0] = rows[i];
+                                        target[1] = cols[i];
 
                                     }
                                     else
                                     {
 
-                                        if (board[right22[i], left22[i]] > maxx22)
+                                        if (board[rows[i], cols[i]] > best)
                                         {
-                                            maxx22 = board[right22[i], left22[i]];
-                                            target3[0] = right22[i];
-                                            target3[1] = left22[i];
+                                            best = board[rows[i], cols[i]];
+                                            target[0] = rows[i];
+                                            target[1] = cols[i];
 
 
                                         }
@@ -881,33 +880,29 @@ namespace NearShort
                         }
                         // A neighbour worth at least 2 is taken directly while the remembered
                         // target is kept and printed unchanged.
-                        if (board[target3[0], target3[1]] < 2)
+                        if (board[target[0], target[1]] < 2)
                         {
-                            her = 1;
+                            noNeighbour = 1;
                         }
                         else
                         {
-                            List<int> ost13 = new List<int>();
-                            List<int> ost22 = new List<int>();
-                            ost13.Add(-10);
-                            ost22.Add(-10);
 
-                            var path33 = findPath(board, myi, myj, target3);
-                            var res2 = path33.Split(' ');
-                            Console.WriteLine(res2[0]);
-                            Console.WriteLine(ss);
+                            var path = findPath(board, myi, myj, target);
+                            var moves = path.Split(' ');
+                            Console.WriteLine(moves[0]);
+                            Console.WriteLine(lastMove);
                         }
 
                         // Otherwise the move continues toward the remembered target, which is
                         // reprinted so it persists to the next turn.
-                        if (her == 1)
+                        if (noNeighbour == 1)
                         {
-                            target3[0] = target2[0];
-                            target3[1] = target2[1];
-                            var path44 = findPath(board, myi, myj, target3);
-                            var res42 = path44.Split(' ');
-                            Console.WriteLine(res42[0]);
-                            Console.WriteLine(ss);
+                            target[0] = remembered[0];
+                            target[1] = remembered[1];
+                            var path = findPath(board, myi, myj, target);
+                            var moves = path.Split(' ');
+                            Console.WriteLine(moves[0]);
+                            Console.WriteLine(lastMove);
 
                         }
 
@@ -916,90 +911,86 @@ namespace NearShort
                     else
                     {
 
-                        int[] rightt3 = new[] { myi - 1, myi + 1, myi, myi };
-                        int[] leftt3 = new[] { myj, myj, myj - 1, myj + 1 };
-                        int maxxt3 = -10;
+                        int[] rows = new[] { myi - 1, myi + 1, myi, myi };
+                        int[] cols = new[] { myj, myj, myj - 1, myj + 1 };
+                        int best = -10;
                         for (int i = 0; i < 4; i++)
                         {
-                            if (rightt3[i] > 0 && rightt3[i] < 26 && (leftt3[i] > 0 && leftt3[i] < 26))
+                            if (rows[i] > 0 && rows[i] < 26 && (cols[i] > 0 && cols[i] < 26))
                             {
                                 if (i == 0)
                                 {
-                                    maxxt3 = board[rightt3[i], leftt3[i]];
-                                    target3[0] = rightt3[i];
-                                    target3[1] = leftt3[i];
+                                    best = board[rows[i], cols[i]];
+                                    target[0] = rows[i];
+                                    target[1] = cols[i];
                                 }
                                 else
                                 {
-                                    if (maxxt3 == -10)
+                                    if (best == -10)
                                     {
-                                        maxxt3 = board[rightt3[i], leftt3[i]];
-                                        target3[0] = rightt3[i];
-                                        target3[1] = leftt3[i];
+                                        best = board[rows[i], cols[i]];
+                                        target[0] = rows[i];
+                                        target[1] = cols[i];
                                     }
                                     else
                                     {
-                                        if (board[rightt3[i], leftt3[i]] > maxxt3)
+                                        if (board[rows[i], cols[i]] > best)
                                         {
-                                            maxxt3 = board[rightt3[i], leftt3[i]];
-                                            target3[0] = rightt3[i];
-                                            target3[1] = leftt3[i];
+                                            best = board[rows[i], cols[i]];
+                                            target[0] = rows[i];
+                                            target[1] = cols[i];
                                         }
                                     }
                                 }
                             }
                         }
-                        // On arriving at the target, a neighbour of at least me ends the plan with
-                        // "done"; else a new target is chosen.
-                        if (board[target3[0], target3[1]] < me)
+                        // On arriving at the target, a neighbour of at least needed ends the plan
+                        // with "done"; else a new target is chosen.
+                        if (board[target[0], target[1]] < needed)
                         {
 
-                            her = 1;
+                            noNeighbour = 1;
                         }
                         else
                         {
 
-                            List<int> ost11 = new List<int>();
-                            List<int> ost2 = new List<int>();
-                            ost11.Add(-10);
-                            ost2.Add(-10);
 
-                            var path4 = findPath(board, myi, myj, target3);
-                            var res3 = path4.Split(' ');
-                            Console.WriteLine(res3[0]);
+                            var path = findPath(board, myi, myj, target);
+                            var moves = path.Split(' ');
+                            Console.WriteLine(moves[0]);
                             Console.WriteLine("done");
 
                         }
 
-                        if (her == 1)
+                        if (noNeighbour == 1)
                         {
-                            List<int> ost11 = new List<int>();
-                            List<int> ost21 = new List<int>();
-                            ost11.Add(-10);
-                            ost21.Add(-10);
+                            List<int> excludedRows = new List<int>();
+                            List<int> excludedCols = new List<int>();
+                            excludedRows.Add(-10);
+                            excludedCols.Add(-10);
                             // The search tries value 5 cells within reach first, then any 2, then
                             // any 1; if all give "str", no coin is reachable and "left" and "done"
                             // are printed.
-                            var temp1 = nearestFive(myi, myj, board, ost11, ost21);
-                            if (temp1 == "str")
-                                temp1 = nearestTwo(myi, myj, board, ost11, ost21);
-                            if (temp1 == "str")
-                                temp1 = nearestOne(myi, myj, board, ost11, ost21);
-                            if (temp1 == "str")
+                            var choice = nearestFive(myi, myj, board, excludedRows, excludedCols);
+                            if (choice == "str")
+                                choice = nearestTwo(myi, myj, board, excludedRows, excludedCols);
+                            if (choice == "str")
+                                choice = nearestOne(myi, myj, board, excludedRows, excludedCols);
+                            if (choice == "str")
                             {
                                 Console.WriteLine("left");
                                 Console.WriteLine("done");
                                 return;
                             }
 
-                            var resss = temp1.Split(' ');
-                            target3[0] = int.Parse(resss[0]);
-                            target3[1] = int.Parse(resss[1]);
+                            var choiceParts = choice.Split(' ');
+                            target[0] = int.Parse(choiceParts[0]);
+                            target[1] = int.Parse(choiceParts[1]);
 
-                            var path4 = findPath(board, myi, myj, target3);
-                            var res3 = path4.Split(' ');
-                            Console.WriteLine(res3[0]);
-                            Console.WriteLine(target3[0].ToString() + " " + target3[1].ToString());
+                            var path = findPath(board, myi, myj, target);
+                            var moves = path.Split(' ');
+                            Console.WriteLine(moves[0]);
+                            Console.WriteLine(target[0].ToString() + " " + target[1].ToString());
                         }
 
                     }
@@ -1007,38 +998,38 @@ namespace NearShort
 
                 }
 
-                if (not == 1)
+                if (noTarget == 1)
                 {
 
-                    int[] target3 = new int[2];
-                    int[] right2 = new[] { myi - 1, myi + 1, myi, myi };
-                    int[] left2 = new[] { myj, myj, myj - 1, myj + 1 };
-                    int maxx22 = -10;
+                    int[] target = new int[2];
+                    int[] rows = new[] { myi - 1, myi + 1, myi, myi };
+                    int[] cols = new[] { myj, myj, myj - 1, myj + 1 };
+                    int best = -10;
                     for (int i = 0; i < 4; i++)
                     {
-                        if (right2[i] > 0 && right2[i] < 26 && (left2[i] > 0 && left2[i] < 26))
+                        if (rows[i] > 0 && rows[i] < 26 && (cols[i] > 0 && cols[i] < 26))
                         {
                             if (i == 0)
                             {
-                                maxx22 = board[right2[i], left2[i]];
-                                target3[0] = right2[i];
-                                target3[1] = left2[i];
+                                best = board[rows[i], cols[i]];
+                                target[0] = rows[i];
+                                target[1] = cols[i];
                             }
                             else
                             {
-                                if (maxx22 == -10)
+                                if (best == -10)
                                 {
-                                    maxx22 = board[right2[i], left2[i]];
-                                    target3[0] = right2[i];
-                                    target3[1] = left2[i];
+                                    best = board[rows[i], cols[i]];
+                                    target[0] = rows[i];
+                                    target[1] = cols[i];
                                 }
                                 else
                                 {
-                                    if (board[right2[i], left2[i]] > maxx22)
+                                    if (board[rows[i], cols[i]] > best)
                                     {
-                                        maxx22 = board[right2[i], left2[i]];
-                                        target3[0] = right2[i];
-                                        target3[1] = left2[i];
+                                        best = board[rows[i], cols[i]];
+                                        target[0] = rows[i];
+                                        target[1] = cols[i];
                                     }
                                 }
                             }
@@ -1046,36 +1037,32 @@ namespace NearShort
                     }
                     // With no plan, any positive neighbour is taken at once and "done" is printed
                     // so no target is remembered.
-                    if (board[target3[0], target3[1]] < 1)
+                    if (board[target[0], target[1]] < 1)
                     {
-                        her = 1;
+                        noNeighbour = 1;
                     }
                     else
                     {
-                        List<int> ost1 = new List<int>();
-                        List<int> ost2 = new List<int>();
-                        ost1.Add(-10);
-                        ost2.Add(-10);
-                        var path3 = findPath(board, myi, myj, target3);
-                        var res1 = path3.Split(' ');
-                        Console.WriteLine(res1[0]);
+                        var path = findPath(board, myi, myj, target);
+                        var moves = path.Split(' ');
+                        Console.WriteLine(moves[0]);
                         Console.WriteLine("done");
                     }
 
 
-                    if (her == 1)
+                    if (noNeighbour == 1)
                     {
-                        List<int> ost1 = new List<int>();
-                        List<int> ost2 = new List<int>();
-                        ost1.Add(-10);
-                        ost2.Add(-10);
-                        var temp1 = nearestFive(myi, myj, board, ost1, ost2);
+                        List<int> excludedRows = new List<int>();
+                        List<int> excludedCols = new List<int>();
+                        excludedRows.Add(-10);
+                        excludedCols.Add(-10);
+                        var choice = nearestFive(myi, myj, board, excludedRows, excludedCols);
 
-                        if (temp1 == "str")
-                            temp1 = nearestTwo(myi, myj, board, ost1, ost2);
-                        if (temp1 == "str")
-                            temp1 = nearestOne(myi, myj, board, ost1, ost2);
-                        if (temp1 == "str")
+                        if (choice == "str")
+                            choice = nearestTwo(myi, myj, board, excludedRows, excludedCols);
+                        if (choice == "str")
+                            choice = nearestOne(myi, myj, board, excludedRows, excludedCols);
+                        if (choice == "str")
                         {
                             Console.WriteLine("left");
                             Console.WriteLine("done");
@@ -1083,16 +1070,16 @@ namespace NearShort
                         }
 
 
-                        var resss = temp1.Split(' ');
-                        target3[0] = int.Parse(resss[0]);
-                        target3[1] = int.Parse(resss[1]);
+                        var choiceParts = choice.Split(' ');
+                        target[0] = int.Parse(choiceParts[0]);
+                        target[1] = int.Parse(choiceParts[1]);
 
 
 
-                        var path3 = findPath(board, myi, myj, target3);
-                        var res1 = path3.Split(' ');
-                        Console.WriteLine(res1[0]);
-                        Console.WriteLine(target3[0].ToString() + " " + target3[1].ToString());
+                        var path = findPath(board, myi, myj, target);
+                        var moves = path.Split(' ');
+                        Console.WriteLine(moves[0]);
+                        Console.WriteLine(target[0].ToString() + " " + target[1].ToString());
 
                     }
 
@@ -1110,12 +1097,12 @@ namespace NearShort
                     Console.Write("left\n ");
                 else
                 {
-                    var ss = findPath(board, myi, myj, target);
+                    var path = findPath(board, myi, myj, target);
 
-                    var res = ss.Split(' ')[0];
+                    var move = path.Split(' ')[0];
                     // The second line repeats the remaining path moves after the first, separated
                     // by spaces.
-                    Console.Write(res + "\n" + ss.Substring(res.Length + 1));
+                    Console.Write(move + "\n" + path.Substring(move.Length + 1));
                 }
             }
         }
