@@ -88,28 +88,28 @@ namespace NearShort
         }
         private static string findPath(int[,] board, int myi, int myj, int[] target)
         {
-            var result = calcPath(board, myi, myj, target);
+            var cells = calcPath(board, myi, myj, target);
             var pos = new { i = myi, j = myj };
-            var s = "";
-            foreach (var str in result)
+            var moves = "";
+            foreach (var cell in cells)
             {
                 // Each path entry is "row,col"; a row change is up or down, otherwise a larger
                 // column is right, and anything else, including no change, is reported as left.
-                var ni = int.Parse(str.Split(',')[0]);
-                var nj = int.Parse(str.Split(',')[1]);
+                var ni = int.Parse(cell.Split(',')[0]);
+                var nj = int.Parse(cell.Split(',')[1]);
                 if (ni > pos.i)
-                    s += "down ";
+                    moves += "down ";
                 else if (ni < pos.i)
-                    s += "up ";
+                    moves += "up ";
                 else if (nj > pos.j)
-                    s += "right ";
+                    moves += "right ";
                 else
-                    s += "left ";
+                    moves += "left ";
                 pos = new { i = ni, j = nj };
             }
             // The returned string has a trailing space, so Split(' ') always ends with an empty
             // element.
-            return s;
+            return moves;
         }
         private static string[] calcPath(int[,] board, int myi, int myj, int[] target)
         {
